@@ -94,6 +94,8 @@ namespace GPSCalendarTrans
                 // non-leap year becomes Feb 28.
                 int day = Math.Min(currentDate.Day, DateTime.DaysInMonth(year, currentDate.Month));
                 currentDate = new DateTime(year, currentDate.Month, day);
+                if (currentDate < monthCalendar1.MinDate)//1980年1月1日至5日早于GPS历初始点，取初始点
+                    currentDate = monthCalendar1.MinDate;
                 monthCalendar1.SelectionStart = currentDate;
             }
         }
@@ -110,27 +112,35 @@ namespace GPSCalendarTrans
                 // next year.
                 if (-1 == Convert.ToInt32(numericUpDown_doy.Value))//DOY为-1时，则为系统减一年，日期置365/366
                 {
-                    if (IsLeapYear(currentDate.Year - 1))
+                    if (numericUpDown_year.Value == numericUpDown_year.Minimum)//已是最小年份，取第0天，下面提示已达到GPS历初始点
+                        str = numericUpDown_year.Value + "000";
+                    else if (IsLeapYear(currentDate.Year - 1))
                     {
                         // Decrementing the year control first raises its own ValueChanged, which
                         // moves currentDate to that year; the string is then built from the new
-                        // year, e.g. 2001 gives "01" + "365".
-                        str = (--numericUpDown_year.Value).ToString().Substring(2) + "366";
+                        // year, e.g. 2001 gives "2001" + "365".
+                        str = (--numericUpDown_year.Value).ToString() + "366";
                     }
                     else
                     {
-                        str = (--numericUpDown_year.Value).ToString().Substring(2) + "365";
+                        str = (--numericUpDown_year.Value).ToString() + "365";
                     }
                 }
                 else if (MaxDoy + 1 == Convert.ToInt32(numericUpDown_doy.Value))//进一年操作
                 {
-                    str = (++numericUpDown_year.Value).ToString().Substring(2) + "001";//先增加年数，再换成字符串
+                    if (numericUpDown_year.Value == numericUpDown_year.Maximum)
+                    {//已是最大年份，停在当年最后一天
+                        numericUpDown_doy.Value = MaxDoy;
+                        str = numericUpDown_year.Value + MaxDoy.ToString();
+                    }
+                    else
+                        str = (++numericUpDown_year.Value).ToString() + "001";//先增加年数，再换成字符串
                 }
                 else
                 {
-                    // Builds a two-digit year plus a three-digit doy, e.g. 2024 and day 5 give
-                    // "24005".
-                    str = numericUpDown_year.Value.ToString().Substring(2) + numericUpDown_doy.Value.ToString("000");
+                    // Builds the four-digit year plus a three-digit doy, e.g. 2024 and day 5 give
+                    // "2024005".
+                    str = numericUpDown_year.Value.ToString() + numericUpDown_doy.Value.ToString("000");
                 }
 
                 currentDate = Utils.Ydoy2Date(str);
@@ -166,7 +176,15 @@ namespace GPSCalendarTrans
             {
                 // The weekday control runs from -1 to 7, so stepping past Sunday or Saturday lands
                 // on -1 or 7 and moves one whole week.
-                if (-1 == Convert.ToInt32(numericUpDown_GPSD.Value))
+                if (-1 == Convert.ToInt32(numericUpDown_GPSD.Value) && numericUpDown_GPSW.Value == numericUpDown_GPSW.Minimum)
+                {//第0周无上一周，停在GPS历初始点；重新进入本函数时已设好日期
+                    numericUpDown_GPSD.Value = 0;
+                }
+                else if (7 == Convert.ToInt32(numericUpDown_GPSD.Value) && numericUpDown_GPSW.Value == numericUpDown_GPSW.Maximum)
+                {//最大周无下一周，停在当周最后一天
+                    numericUpDown_GPSD.Value = 6;
+                }
+                else if (-1 == Convert.ToInt32(numericUpDown_GPSD.Value))
                 {//天数为-1，则为降一周
                     // Setting Value here re-enters this handler with 6, and changing the week
                     // control re-enters the week handler. The explicit call below then fixes the
@@ -234,11 +252,11 @@ namespace GPSCalendarTrans
             }
 
             // The default value under StartmenuInternet names the browser's subkey, and that
-            // subkey's shell\open\command holds the launch command. A missing key in both hives
-            // leaves registryKey null.
+            // subkey's shell\open\command, under the current user or else the machine, holds the
+            // launch command. A missing key in both hives leaves registryKey null.
             string text = registryKey.GetValue("").ToString();
             registryKey.Close();
-            registryKey = Registry.LocalMachine.OpenSubKey(name + text + name2);
+            registryKey = Registry.CurrentUser.OpenSubKey(name + text + name2) ?? Registry.LocalMachine.OpenSubKey(name + text + name2);
             text = registryKey.GetValue("").ToString();
             registryKey.Close();
             // A quoted command keeps only the text up to the first closing quote, which drops any
@@ -252,10 +270,12 @@ namespace GPSCalendarTrans
         }
         private void linkLabel_feed_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Process process = new Process();
-            process.StartInfo.FileName = this.GetDefaultWebBrowserFilePath();
-            process.StartInfo.Arguments = "http://updates.example/download";
-            process.Start();
+            using (Process process = new Process())
+            {
+                process.StartInfo.FileName = this.GetDefaultWebBrowserFilePath();
+                process.StartInfo.Arguments = "http://updates.example/download";
+                process.Start();
+            }
         }
         #endregion
 

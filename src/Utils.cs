@@ -26,14 +26,15 @@ namespace LORDATEC.Utility
         }
 
         /*
-         * 两位年加三位年积日转日期，如"24005"为2024年1月5日
-         * 80-99为1980-1999年，00-79为2000-2079年；第000天为上一年的最后一天
+         * 年加三位年积日转日期，如"2024005"或"24005"为2024年1月5日
+         * 两位年时80-99为1980-1999年，00-79为2000-2079年；第000天为上一年的最后一天
          */
         public static DateTime Ydoy2Date(string ydoy)
         {
-            int year = int.Parse(ydoy.Substring(0, 2));
-            year += year >= 80 ? 1900 : 2000;
-            return new DateTime(year, 1, 1).AddDays(int.Parse(ydoy.Substring(2, 3)) - 1);
+            int year = int.Parse(ydoy.Substring(0, ydoy.Length - 3));
+            if (year < 100)
+                year += year >= 80 ? 1900 : 2000;
+            return new DateTime(year, 1, 1).AddDays(int.Parse(ydoy.Substring(ydoy.Length - 3)) - 1);
         }
     }
 }

@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using GPSCalendarTrans;
 using LORDATEC.Utility;
+using Microsoft.Win32;
 using Xunit;
 
 // 窗体测试不能并行
@@ -66,6 +67,9 @@ namespace GPSCalendarTrans.Tests
             Select(new DateTime(2024, 2, 29));
             Spin("year").Value = 2023;
             AssertShows(new DateTime(2023, 2, 28), 2251, 2);
+            Select(new DateTime(1981, 1, 3));
+            Spin("year").Value = 1980;
+            AssertShows(new DateTime(1980, 1, 6), 0, 0);
         }
 
         [Fact]
@@ -93,10 +97,13 @@ namespace GPSCalendarTrans.Tests
                 if (box == null) return;
                 warning = box.Text;
                 box.Close();
-                timer.Stop();
             };
             timer.Start();
             Spin("doy").Value = 3;
+            Assert.Equal("警告", warning);
+            AssertShows(new DateTime(1980, 1, 6), 0, 0);
+            warning = null;
+            Spin("doy").Value = -1;
             timer.Stop();
             Assert.Equal("警告", warning);
             AssertShows(new DateTime(1980, 1, 6), 0, 0);
@@ -121,6 +128,12 @@ namespace GPSCalendarTrans.Tests
             AssertShows(new DateTime(2026, 12, 12), 2448, 6);
             Spin("GPSD").Value = 7;
             AssertShows(new DateTime(2026, 12, 13), 2449, 0);
+            Select(new DateTime(1980, 1, 6));
+            Spin("GPSD").Value = -1;
+            AssertShows(new DateTime(1980, 1, 6), 0, 0);
+            Select(new DateTime(2168, 12, 31));
+            Spin("GPSD").Value = 7;
+            AssertShows(new DateTime(2168, 12, 31), 9860, 6);
         }
 
         [Fact]
@@ -128,9 +141,27 @@ namespace GPSCalendarTrans.Tests
         {
             string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../.."));
             string log = Path.Combine(Path.GetTempPath(), "browser-stub.log");
-            File.Delete(log);
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(root, "stubs/registry"));
             Environment.CurrentDirectory = root;
+            ClickLinkAndWaitForBrowser(log);
+            // 仅在当前用户下注册的默认浏览器
+            RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\Clients\StartmenuInternet");
+            key.SetValue("", "userbrowser");
+            key.CreateSubKey(@"userbrowser\shell\open\command").SetValue("", "\"stubs/browser\" \"%1\"");
+            key.Close();
+            try
+            {
+                ClickLinkAndWaitForBrowser(log);
+            }
+            finally
+            {
+                Registry.CurrentUser.DeleteSubKeyTree(@"Software\Clients\StartmenuInternet");
+            }
+        }
+
+        void ClickLinkAndWaitForBrowser(string log)
+        {
+            File.Delete(log);
             var link = (LinkLabel)form.Controls["linkLabel_feed"];
             typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
