@@ -47,7 +47,7 @@ namespace GPSCalendarTrans.Tests
         }
 
         [Fact]
-        public void J1_start_shows_today()
+        public void Start_shows_today()
         {
             DateTime today = DateTime.Today;
             int days = (today - new DateTime(1980, 1, 6)).Days;
@@ -55,14 +55,14 @@ namespace GPSCalendarTrans.Tests
         }
 
         [Fact]
-        public void J2_picking_a_date_fills_in_the_numbers()
+        public void Picking_a_date_fills_in_the_numbers()
         {
             Select(new DateTime(2026, 12, 13));
             AssertShows(new DateTime(2026, 12, 13), 2449, 0);
         }
 
         [Fact]
-        public void J3_year_keeps_month_and_day_and_clamps_29_February()
+        public void Year_keeps_month_and_day_and_clamps_29_February()
         {
             Select(new DateTime(2024, 2, 29));
             Spin("year").Value = 2023;
@@ -73,7 +73,7 @@ namespace GPSCalendarTrans.Tests
         }
 
         [Fact]
-        public void J4_day_of_year_moves_and_rolls_over_the_year()
+        public void Day_of_year_moves_and_rolls_over_the_year()
         {
             Select(new DateTime(2024, 1, 1));
             Spin("doy").Value = 60;
@@ -86,7 +86,7 @@ namespace GPSCalendarTrans.Tests
         }
 
         [Fact]
-        public void J4_day_before_GPS_start_resets_to_day_6_with_a_warning()
+        public void Day_before_GPS_start_resets_to_day_6_with_a_warning()
         {
             Select(new DateTime(1980, 1, 10));
             string warning = null;
@@ -110,7 +110,7 @@ namespace GPSCalendarTrans.Tests
         }
 
         [Fact]
-        public void J5_week_moves_the_calendar_on_the_same_weekday()
+        public void Week_moves_the_calendar_on_the_same_weekday()
         {
             Select(new DateTime(2026, 12, 16));
             Spin("GPSW").Value = 2000;
@@ -118,7 +118,7 @@ namespace GPSCalendarTrans.Tests
         }
 
         [Fact]
-        public void J6_weekday_moves_the_calendar_and_steps_whole_weeks()
+        public void Weekday_moves_the_calendar_and_steps_whole_weeks()
         {
             Select(new DateTime(2026, 12, 13));
             Spin("GPSD").Value = 3;
