@@ -243,12 +243,12 @@ namespace GPSCalendarTrans
 
         public string GetDefaultWebBrowserFilePath()
         {
-            string name = @"Software\Clients\StartmenuInternet\";
-            string name2 = "\\shell\\open\\command";
-            RegistryKey registryKey = Registry.CurrentUser.OpenSubKey(name, false);
+            string startMenuInternetKey = @"Software\Clients\StartmenuInternet\";
+            string openCommandKey = "\\shell\\open\\command";
+            RegistryKey registryKey = Registry.CurrentUser.OpenSubKey(startMenuInternetKey, false);
             if (registryKey == null)
             {
-                registryKey = Registry.LocalMachine.OpenSubKey(name, false);
+                registryKey = Registry.LocalMachine.OpenSubKey(startMenuInternetKey, false);
             }
 
             // The default value under StartmenuInternet names the browser's subkey, and that
@@ -256,7 +256,7 @@ namespace GPSCalendarTrans
             // launch command. A missing key in both hives leaves registryKey null.
             string text = registryKey.GetValue("").ToString();
             registryKey.Close();
-            registryKey = Registry.CurrentUser.OpenSubKey(name + text + name2) ?? Registry.LocalMachine.OpenSubKey(name + text + name2);
+            registryKey = Registry.CurrentUser.OpenSubKey(startMenuInternetKey + text + openCommandKey) ?? Registry.LocalMachine.OpenSubKey(startMenuInternetKey + text + openCommandKey);
             text = registryKey.GetValue("").ToString();
             registryKey.Close();
             // A quoted command keeps only the text up to the first closing quote, which drops any
