@@ -190,12 +190,12 @@ namespace GPSCalendarTrans
                     // control re-enters the week handler. The explicit call below then fixes the
                     // final date.
                     numericUpDown_GPSD.Value = 6;
-                    currentDate = Utils.GPSWD2Date(--numericUpDown_GPSW.Value + string.Empty, "6");
+                    currentDate = Utils.GPSWD2Date((--numericUpDown_GPSW.Value).ToString(), "6");
                 }
                 else if (7 == Convert.ToInt32(numericUpDown_GPSD.Value))
                 {//天数为7，则为加一周操作
                     numericUpDown_GPSD.Value = 0;
-                    currentDate = Utils.GPSWD2Date(++numericUpDown_GPSW.Value + string.Empty, "0");
+                    currentDate = Utils.GPSWD2Date((++numericUpDown_GPSW.Value).ToString(), "0");
                 }
                 else
                 {
