@@ -221,7 +221,7 @@ namespace GPSCalendarTrans
                     return true;
             }
             else
-            { //非整百数判断是否能YearYear整除4
+            { //非整百数判断是否能Year整除4
                 if (0 == year % 4)
                     return true;
             }
